@@ -1,21 +1,12 @@
 using GeneXus.Application;
-using GeneXus.Cache;
-using GeneXus.Data;
-using GeneXus.Data.ADO;
 using GeneXus.Data.NTier;
-using GeneXus.Data.NTier.ADO;
-using GeneXus.Http;
 using GeneXus.Http.Server;
-using GeneXus.Management;
 using GeneXus.Procedure;
 using GeneXus.Security;
-using GeneXus.Services;
 using GeneXus.Utils;
-using GeneXus.WebControls;
-using GeneXus.XML;
-using GeneXus.Mail;
 using GeneXus.Programs.wwpbaseobjects;
 using System;
+using System.Collections.Generic;
 using System.Web.Management;
 using System.Web.SessionState;
 using System.Web.Security;
@@ -2428,6 +2419,266 @@ namespace GeneXus.Programs {
       private SdtWWPGridState_FilterValue AV102GridStateFilterValue ;
       private SdtWWPGridState_DynamicFilter AV99GridStateDynamicFilter ;
       private SdtWWPContext AV9WWPContext ;
+   }
+
+   /// <summary>
+   /// The statements of poicrosswwexportcsv's cursor P00DO2. Its WHERE and ORDER BY follow the
+   /// values that S161 hands to dynParam, and it binds the values that S161 passes to execute,
+   /// whose places fix the condition each one serves: 40 for each dynamic-filter slot, then two for
+   /// each title filter. A condition whose value is empty is left out, with its values.
+   /// </summary>
+   public class poicrosswwexportcsv__default : DataStoreHelperBase, IDataStoreHelper
+   {
+      public String getDataStoreName( )
+      {
+         return "Default" ;
+      }
+
+      public Object[] getStatement( int cursor ,
+                                    Object[] dynConstraints ,
+                                    Object[] parms )
+      {
+         return conditional_P00DO2( dynConstraints, parms) ;
+      }
+
+      /// <summary>
+      /// The selectors of the dynamic filters with their attribute and kind, in the order of their
+      /// values: T text (operators 0 begins with, 1 contains), D date (0 before, 1 on, 2 after, 3
+      /// from/to), F number (0 less, 1 equal, 2 greater), H Homologado (0 equal, 1 different).
+      /// </summary>
+      private static readonly String[,] DynamicFilters = new String[,] {
+         {"POI_ORDER_NUMBER", "POI_order_number", "T"}, {"POI_ORDER_DATE", "POI_order_date", "D"}, {"POI_VIN", "POI_vin", "T"},
+         {"POI_DEALER_NUMBER", "POI_dealer_number", "T"}, {"POI_COMPANY_NAME", "POI_company_name", "T"},
+         {"POI_CUSTOMER_TAX_NUMBER_RUT", "POI_customer_tax_number_rut", "T"}, {"POI_BRAND", "POI_brand", "T"},
+         {"POI_WORKER_NAME", "POI_worker_name", "T"}, {"POI_UPLOADFECHA", "POI_UploadFecha", "D"}, {"POI_UPLOADHORA", "POI_UploadHora", "T"},
+         {"POI_MICROSS_FOLIOSII", "POI_Micross_FolioSII", "F"}, {"POI_MICROSS_FECHASII", "POI_Micross_FechaSII", "D"},
+         {"POI_MICROSS_TIPODOCTO", "POI_Micross_TipoDocto", "T"}, {"POI_MICROSS_CARADVISOR", "POI_Micross_CarAdvisor", "T"},
+         {"POI_HOMOLOGADO", "POI_Homologado", "H"}
+      };
+
+      /// <summary>
+      /// The title filters in the order of their values: T text (a selection, else begins with),
+      /// R range (from, to).
+      /// </summary>
+      private static readonly String[,] TitleFilters = new String[,] {
+         {"POI_dealer_number", "T"}, {"POI_order_number", "T"}, {"POI_suborder", "T"}, {"POI_order_date", "R"}, {"POI_order_mode", "T"},
+         {"POI_client_number", "T"}, {"POI_customer_tax_number_rut", "T"}, {"POI_customer_first_name", "T"}, {"POI_customer_surname", "T"},
+         {"POI_company_name", "T"}, {"POI_customer_email", "T"}, {"POI_reception_date", "R"}, {"POI_recipt_date", "R"}, {"POI_UploadFecha", "R"},
+         {"POI_UploadHora", "T"}, {"POI_vin", "T"}, {"POI_customer_salutation", "T"}, {"POI_license_plate", "T"}, {"POI_brand", "T"},
+         {"POI_model_designation", "T"}, {"POI_Micross_CodeSII", "R"}, {"POI_Micross_FolioSII", "R"}, {"POI_Micross_FechaSII", "R"},
+         {"POI_Micross_CarAdvisor", "T"}, {"POI_Micross_TipoSII", "T"}, {"POI_Micross_Neto", "R"}, {"POI_worker_name", "T"}, {"POI_Neto", "R"},
+         {"POI_Bruto", "R"}
+      };
+
+      /// <summary>
+      /// The grid's columns in S151's order: OrderedBy 1 to 30 sorts by the one at that place.
+      /// </summary>
+      private static readonly String[] OrderColumns = new String[] {
+         "POI_dealer_number", "POI_order_number", "POI_suborder", "POI_order_date", "POI_order_mode", "POI_client_number",
+         "POI_customer_tax_number_rut", "POI_customer_first_name", "POI_customer_surname", "POI_company_name", "POI_customer_email",
+         "POI_reception_date", "POI_recipt_date", "POI_UploadFecha", "POI_UploadHora", "POI_vin", "POI_customer_salutation",
+         "POI_license_plate", "POI_brand", "POI_model_designation", "POI_Micross_CodeSII", "POI_Micross_FolioSII", "POI_Micross_FechaSII",
+         "POI_Micross_CarAdvisor", "POI_Micross_TipoSII", "POI_Micross_Neto", "POI_worker_name", "POI_Neto", "POI_Bruto", "POI_Homologado"
+      };
+
+      protected Object[] conditional_P00DO2( Object[] dynConstraints ,
+                                             Object[] parms )
+      {
+         System.Text.StringBuilder sWhereString = new System.Text.StringBuilder();
+         List<Object> GXv_values = new List<Object>();
+         String scmdbuf;
+         short AV29OrderedBy;
+         scmdbuf = "SELECT POI_Bruto, POI_Neto, POI_Micross_Neto, POI_Micross_TipoSII, POI_Micross_CodeSII, POI_model_designation, POI_license_plate, POI_customer_salutation, POI_recipt_date, POI_reception_date, POI_customer_email, POI_customer_surname, POI_customer_first_name, POI_client_number, POI_order_mode, POI_suborder, POI_Homologado, POI_Micross_CarAdvisor, POI_Micross_TipoDocto, POI_Micross_FechaSII, POI_Micross_FolioSII, POI_UploadHora, POI_UploadFecha, POI_worker_name, POI_brand, POI_customer_tax_number_rut, POI_company_name, POI_dealer_number, POI_vin, POI_order_date, POI_order_number FROM POICross";
+         /* Dynamic filters: slot 1, then slots 2 and 3 while enabled. Each slot's values start with
+            its selector and operator in dynConstraints, and 40 places apart in parms. */
+         for ( int slot = 0 ; slot < 3 ; slot++ )
+         {
+            int c = 2 + 21*slot;
+            int e = 40*slot;
+            if ( slot > 0 && ! (bool)dynConstraints[c-1] )
+            {
+               continue;
+            }
+            String selector = (String)dynConstraints[c];
+            short op = (short)dynConstraints[c+1];
+            c = c + 2;
+            for ( int f = 0 ; f < DynamicFilters.GetLength(0) ; f++ )
+            {
+               String col = DynamicFilters[f,1];
+               String kind = DynamicFilters[f,2];
+               if ( StringUtil.StrCmp(selector, DynamicFilters[f,0]) == 0 )
+               {
+                  if ( ( kind == "T" ) && ! isEmpty( dynConstraints[c]) )
+                  {
+                     if ( op == 0 )
+                     {
+                        AddWhere(sWhereString, col + " like " + parm( GXv_values, parms[e]));
+                     }
+                     else if ( op == 1 )
+                     {
+                        AddWhere(sWhereString, col + " like '%' || " + parm( GXv_values, parms[e+1]));
+                     }
+                  }
+                  else if ( kind == "D" )
+                  {
+                     if ( ( op >= 0 ) && ( op <= 3 ) && ! isEmpty( dynConstraints[c]) )
+                     {
+                        AddWhere(sWhereString, col + (new String[] {" < ", " = ", " > ", " >= "})[op] + parm( GXv_values, parms[e+op]));
+                     }
+                     if ( ( op == 3 ) && ! isEmpty( dynConstraints[c+1]) )
+                     {
+                        AddWhere(sWhereString, col + " <= " + parm( GXv_values, parms[e+4]));
+                     }
+                  }
+                  else if ( ( kind == "F" ) && ( op >= 0 ) && ( op <= 2 ) && ! isEmpty( dynConstraints[c]) )
+                  {
+                     AddWhere(sWhereString, col + (new String[] {" < ", " = ", " > "})[op] + parm( GXv_values, parms[e+op]));
+                  }
+                  else if ( ( kind == "H" ) && ( op >= 0 ) && ( op <= 1 ) )
+                  {
+                     AddWhere(sWhereString, col + (new String[] {" = ", " <> "})[op] + parm( GXv_values, parms[e+op]));
+                  }
+               }
+               c = c + ( ( kind == "D" ) ? 2 : 1 );
+               e = e + ( ( kind == "T" ) ? 2 : ( ( kind == "D" ) ? 5 : ( ( kind == "F" ) ? 3 : 2 ) ) );
+            }
+         }
+         /* Title filters: two values each, from place 64 in dynConstraints and 120 in parms */
+         for ( int t = 0 ; t < TitleFilters.GetLength(0) ; t++ )
+         {
+            String col = TitleFilters[t,0];
+            int c = 64 + 2*t;
+            int e = 120 + 2*t;
+            if ( TitleFilters[t,1] == "T" )
+            {
+               if ( ! isEmpty( dynConstraints[c]) )
+               {
+                  AddWhere(sWhereString, col + " = " + parm( GXv_values, parms[e+1]));
+               }
+               else if ( ! isEmpty( dynConstraints[c+1]) )
+               {
+                  AddWhere(sWhereString, col + " like " + parm( GXv_values, parms[e]));
+               }
+            }
+            else
+            {
+               if ( ! isEmpty( dynConstraints[c]) )
+               {
+                  AddWhere(sWhereString, col + " >= " + parm( GXv_values, parms[e]));
+               }
+               if ( ! isEmpty( dynConstraints[c+1]) )
+               {
+                  AddWhere(sWhereString, col + " <= " + parm( GXv_values, parms[e+1]));
+               }
+            }
+         }
+         /* The Homologado selection: its codes, bound one by one */
+         if ( (int)dynConstraints[122] > 0 )
+         {
+            List<String> GXv_codes = new List<String>();
+            foreach ( short code in (GxSimpleCollection<short>)dynConstraints[1] )
+            {
+               GXv_codes.Add( parm( GXv_values, code));
+            }
+            AddWhere(sWhereString, "POI_Homologado IN (" + String.Join( ", ", GXv_codes) + ")");
+         }
+         scmdbuf = scmdbuf + sWhereString;
+         AV29OrderedBy = (short)dynConstraints[153];
+         if ( ( AV29OrderedBy >= 1 ) && ( AV29OrderedBy <= 30 ) )
+         {
+            scmdbuf = scmdbuf + " ORDER BY " + OrderColumns[AV29OrderedBy-1] + ( (bool)dynConstraints[154] ? " DESC" : "" ) + ",";
+         }
+         else
+         {
+            scmdbuf = scmdbuf + " ORDER BY";
+         }
+         scmdbuf = scmdbuf + " POI_dealer_number, POI_order_number, POI_suborder";
+         return new Object[] {scmdbuf, GXv_values.ToArray()} ;
+      }
+
+      private static bool isEmpty( Object value )
+      {
+         if ( value is String )
+         {
+            return String.IsNullOrEmpty(StringUtil.RTrim( (String)value)) ;
+         }
+         if ( value is DateTime )
+         {
+            return ( (DateTime)value == DateTime.MinValue ) ;
+         }
+         return ( Convert.ToDecimal( value) == 0 ) ;
+      }
+
+      public void getResults( int cursor ,
+                              GxFieldGetter rslt ,
+                              Object[] buf )
+      {
+         switch ( cursor )
+         {
+               case 0 :
+                  ((decimal[]) buf[0])[0] = rslt.getDecimal(1);
+                  ((bool[]) buf[1])[0] = rslt.wasNull(1);
+                  ((decimal[]) buf[2])[0] = rslt.getDecimal(2);
+                  ((bool[]) buf[3])[0] = rslt.wasNull(2);
+                  ((decimal[]) buf[4])[0] = rslt.getDecimal(3);
+                  ((bool[]) buf[5])[0] = rslt.wasNull(3);
+                  ((String[]) buf[6])[0] = rslt.getString(4);
+                  ((bool[]) buf[7])[0] = rslt.wasNull(4);
+                  ((short[]) buf[8])[0] = rslt.getShort(5);
+                  ((bool[]) buf[9])[0] = rslt.wasNull(5);
+                  ((String[]) buf[10])[0] = rslt.getString(6);
+                  ((bool[]) buf[11])[0] = rslt.wasNull(6);
+                  ((String[]) buf[12])[0] = rslt.getString(7);
+                  ((bool[]) buf[13])[0] = rslt.wasNull(7);
+                  ((String[]) buf[14])[0] = rslt.getString(8);
+                  ((bool[]) buf[15])[0] = rslt.wasNull(8);
+                  ((DateTime[]) buf[16])[0] = rslt.getDate(9);
+                  ((bool[]) buf[17])[0] = rslt.wasNull(9);
+                  ((DateTime[]) buf[18])[0] = rslt.getDate(10);
+                  ((bool[]) buf[19])[0] = rslt.wasNull(10);
+                  ((String[]) buf[20])[0] = rslt.getString(11);
+                  ((bool[]) buf[21])[0] = rslt.wasNull(11);
+                  ((String[]) buf[22])[0] = rslt.getString(12);
+                  ((bool[]) buf[23])[0] = rslt.wasNull(12);
+                  ((String[]) buf[24])[0] = rslt.getString(13);
+                  ((bool[]) buf[25])[0] = rslt.wasNull(13);
+                  ((String[]) buf[26])[0] = rslt.getString(14);
+                  ((bool[]) buf[27])[0] = rslt.wasNull(14);
+                  ((String[]) buf[28])[0] = rslt.getString(15);
+                  ((bool[]) buf[29])[0] = rslt.wasNull(15);
+                  ((String[]) buf[30])[0] = rslt.getString(16);
+                  ((short[]) buf[31])[0] = rslt.getShort(17);
+                  ((bool[]) buf[32])[0] = rslt.wasNull(17);
+                  ((String[]) buf[33])[0] = rslt.getString(18);
+                  ((bool[]) buf[34])[0] = rslt.wasNull(18);
+                  ((String[]) buf[35])[0] = rslt.getString(19);
+                  ((bool[]) buf[36])[0] = rslt.wasNull(19);
+                  ((DateTime[]) buf[37])[0] = rslt.getDate(20);
+                  ((bool[]) buf[38])[0] = rslt.wasNull(20);
+                  ((long[]) buf[39])[0] = rslt.getLong(21);
+                  ((bool[]) buf[40])[0] = rslt.wasNull(21);
+                  ((String[]) buf[41])[0] = rslt.getString(22);
+                  ((bool[]) buf[42])[0] = rslt.wasNull(22);
+                  ((DateTime[]) buf[43])[0] = rslt.getDate(23);
+                  ((bool[]) buf[44])[0] = rslt.wasNull(23);
+                  ((String[]) buf[45])[0] = rslt.getString(24);
+                  ((bool[]) buf[46])[0] = rslt.wasNull(24);
+                  ((String[]) buf[47])[0] = rslt.getString(25);
+                  ((bool[]) buf[48])[0] = rslt.wasNull(25);
+                  ((String[]) buf[49])[0] = rslt.getString(26);
+                  ((bool[]) buf[50])[0] = rslt.wasNull(26);
+                  ((String[]) buf[51])[0] = rslt.getString(27);
+                  ((bool[]) buf[52])[0] = rslt.wasNull(27);
+                  ((String[]) buf[53])[0] = rslt.getString(28);
+                  ((String[]) buf[54])[0] = rslt.getString(29);
+                  ((bool[]) buf[55])[0] = rslt.wasNull(29);
+                  ((DateTime[]) buf[56])[0] = rslt.getDate(30);
+                  ((bool[]) buf[57])[0] = rslt.wasNull(30);
+                  ((String[]) buf[58])[0] = rslt.getString(31);
+                  return;
+         }
+      }
+
    }
 
 }
