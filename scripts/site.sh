@@ -1,5 +1,6 @@
 #!/usr/bin/env bash
-# Starts or stops the site: fastcgi-mono-server4 behind nginx on 127.0.0.1. The port is the
+# Starts or stops the site: fastcgi-mono-server4 behind nginx on 127.0.0.1. Start first runs
+# scripts/setup.sh (what is missing is installed, the database is set up). The port is the
 # setting POICROSS_PORT (default 8080); the FastCGI port is POICROSS_FCGI_PORT (default 9000).
 #   scripts/site.sh start | stop
 set -euo pipefail
@@ -19,6 +20,7 @@ stop() {
 case "${1:-}" in
 start)
    stop
+   bash scripts/setup.sh
    mkdir -p "$run"
    dotnet build src/src.csproj -nologo -v q -o "$root/bin"
    fastcgi-mono-server4 /applications=/:"$root"/ /socket=tcp:127.0.0.1:"$fcgi" \
