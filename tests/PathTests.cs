@@ -55,7 +55,8 @@ namespace PoiCross.Tests {
          Assert.Same(before, ctx.GetDataStore("Default").Connection);
          Assert.Equal("text/csv", ctx.HttpContext.Response.ContentType);
          Assert.Equal("attachment;filename=POICrossWWExportCSV.csv", ctx.HttpContext.Response.Headers["Content-Disposition"]);
-         Assert.Equal(new[] { Columns30, x.Prefix + "A;O1;1" }, lines.Select(l => l.Split(';').Length > 3 && l != Columns30 ? String.Join(";", l.Split(';').Take(3)) : l).ToArray());
+         Assert.Equal(Columns30, lines[0]);
+         Assert.Equal(new[] { x.Prefix + "A;O1;1" }, lines.Skip(1).Select(l => String.Join(";", l.Split(';').Take(3))).ToArray());
       }
 
       private static bool Wait( Func<bool> done )

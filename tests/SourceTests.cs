@@ -1,7 +1,5 @@
 using System;
-using System.IO;
 using System.Linq;
-using GeneXus.Application;
 using Xunit;
 using static PoiCross.Tests.Export;
 
