@@ -945,6 +945,7 @@ namespace GeneXus.Programs {
             // Each row starts from an empty line. Cells are appended across the whole column loop,
             // and the line is written only after every column has been visited.
             AV15TextFileLine = "";
+            AV25VisibleColumnCount = 0;
             S172 ();
             if ( returnInSub )
             {
@@ -960,7 +961,7 @@ namespace GeneXus.Programs {
                AV18ColumnsSelector_Column = ((SdtWWPColumnsSelector_Column)AV16ColumnsSelector.gxTpr_Columns.Item(AV334GXV2));
                if ( AV18ColumnsSelector_Column.gxTpr_Isvisible )
                {
-                  if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV15TextFileLine)) )
+                  if ( AV25VisibleColumnCount > 0 )
                   {
                      AV15TextFileLine += ";";
                   }

@@ -44,13 +44,14 @@ namespace PoiCross.Tests {
       public void CellsFollowTheVisibleColumnsInOrderAndAreMadeSafe( )
       {
          x.Row("A", "=O1", "POI_company_name", "A;B", "POI_vin", "@V", "POI_brand", "+K", "POI_worker_name", "-W", "POI_model_designation", "M=");
+         x.Row("B", "O2", "POI_vin", "V");
          String[] lines = x.Run(x.Context(x.Grid(""), Selector(
             Col("POI_vin", "vin", true, 2), Col("POI_company_name", "company;name", true, 1), Col("POI_order_number", "order", false, 3),
             Col("POI_brand", "brand", true, 4), Col("POI_worker_name", "worker", true, 5), Col("POI_model_designation", "model", true, 6))));
-         Assert.Equal(new[] { "company,name;vin;brand;worker;model", "A,B;'@V;'+K;'-W;M=" }, lines);
+         Assert.Equal(new[] { "company,name;vin;brand;worker;model", "A,B;'@V;'+K;'-W;M=", ";V;;;" }, lines);
 
          String[] hidden = x.Run(x.Context(x.Grid(""), Selector(Col("POI_order_number", "order", false, 1))));
-         Assert.Equal(new[] { "" }, hidden);
+         Assert.Equal(new[] { "", "" }, hidden);
       }
    }
 }
